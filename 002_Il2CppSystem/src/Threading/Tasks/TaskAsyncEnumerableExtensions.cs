@@ -5,10 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using Il2CppInterop.Common;
 using Il2CppInterop.Common.Attributes;
-using Il2CppInterop.Common.XrefScans;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
-using Il2CppInterop.Runtime.Injection;
 using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
@@ -32,12 +29,30 @@ public static class TaskAsyncEnumerableExtensions
 	private sealed class MethodInfoStoreGeneric_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0<T>
 	{
 		internal static nint Pointer;
+
+		// The generic method made for T's native class, as the generic proxies close their classes over T.
+		static MethodInfoStoreGeneric_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0()
+		{
+			Pointer = IL2CPP.il2cpp_method_get_from_reflection(IL2CPP.Il2CppObjectBaseToPtrNotNull(new Il2CppSystem.Reflection.MethodInfo(IL2CPP.il2cpp_method_get_object(NativeMethodInfoPtr_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0, NativeClassPtr)).MakeGenericMethod(new Il2CppReferenceArray<Il2CppSystem.Type>(new Il2CppSystem.Type[1] { Il2CppSystem.Type.internal_from_handle(IL2CPP.il2cpp_class_get_type(Il2CppClassPointerStore<T>.NativeClassPtr)) }))));
+		}
 	}
+	// A static class can't be a type argument of Il2CppClassPointerStore<T>, so its class pointer is kept here.
+	private static readonly nint NativeClassPtr;
+
 	private static readonly nint NativeMethodInfoPtr_ConfigureAwait_Public_Static_ConfiguredAsyncDisposable_IAsyncDisposable_Boolean_0;
 
 	private static readonly nint NativeMethodInfoPtr_ConfigureAwait_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_Boolean_0;
 
 	private static readonly nint NativeMethodInfoPtr_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0;
+
+	static TaskAsyncEnumerableExtensions()
+	{
+		NativeClassPtr = IL2CPP.GetIl2CppClass("Sentry.Microsoft.Bcl.AsyncInterfaces.dll", "System.Threading.Tasks", "TaskAsyncEnumerableExtensions");
+		IL2CPP.il2cpp_runtime_class_init(NativeClassPtr);
+		NativeMethodInfoPtr_ConfigureAwait_Public_Static_ConfiguredAsyncDisposable_IAsyncDisposable_Boolean_0 = IL2CPP.GetIl2CppMethodByToken(NativeClassPtr, 100663321);
+		NativeMethodInfoPtr_ConfigureAwait_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_Boolean_0 = IL2CPP.GetIl2CppMethodByToken(NativeClassPtr, 100663322);
+		NativeMethodInfoPtr_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0 = IL2CPP.GetIl2CppMethodByToken(NativeClassPtr, 100663323);
+	}
 
     [CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 612176, XrefRangeEnd = 612178, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
@@ -48,8 +63,7 @@ public static class TaskAsyncEnumerableExtensions
 		void** ptr = stackalloc void*[2];
 		*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(source);
 		ptr[1] = (void*)IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(cancellationToken));
-		// Uses the per-T pointer, which is read from a static field that the shown code never
-		// assigns, so it stays zero unless it is set somewhere else.
+		// Uses the per-T pointer, which the store's static constructor makes for T.
 		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0<T>.Pointer, IntPtr.Zero, (void**)ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// Wraps the boxed value the native call returns; the source sequence itself is not
