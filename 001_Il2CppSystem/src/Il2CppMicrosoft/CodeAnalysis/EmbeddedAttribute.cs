@@ -21,8 +21,7 @@ public sealed class EmbeddedAttribute : Il2CppSystem.Attribute
         // native parameterless constructor on it.
         IntPtr exc = default;
         // A null argument array fits a constructor that takes no parameters.
-        IntPtr* args = null;
-        IntPtr ret = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
         // A native exception lands in exc and is rethrown here as a managed exception.
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }

@@ -19,9 +19,8 @@ namespace Il2CppSystem.Diagnostics
         public StackTraceHiddenAttribute() : this(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<StackTraceHiddenAttribute>.NativeClassPtr))
         {
             nint exception = default;
-            nint* arguments = null;
             // The parameterless constructor takes no arguments, hence the null argument pointer.
-            global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)arguments, ref exception);
+            global::Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
             // Rethrows any exception the native constructor reported.
             global::Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exception);
         }

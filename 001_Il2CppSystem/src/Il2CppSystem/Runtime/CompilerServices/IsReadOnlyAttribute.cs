@@ -20,8 +20,7 @@ public sealed class IsReadOnlyAttribute : Il2CppSystem.Attribute
         // The native object was allocated by the chained constructor. Its parameterless native
         // constructor is invoked here with no arguments.
         IntPtr exc = default;
-        IntPtr* args = null;
-        IntPtr ret = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exc);
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
         // Any exception reported by the runtime through exc is rethrown as a managed one.
         Il2CppException.RaiseExceptionIfNecessary(exc);
     }
