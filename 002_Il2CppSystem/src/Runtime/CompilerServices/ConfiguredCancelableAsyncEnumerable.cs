@@ -34,7 +34,7 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 			// The field offset from the runtime already counts the object header, so it is added
 			// to the boxed object's address, not to the unboxed data.
 			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerable);
-			IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+			IntPtr intPtr2 = *(IntPtr*)intPtr;
 			Il2CppSystem.Collections.Generic.IAsyncEnumerable<T> result;
 			// A zero slot in the native field comes back as null instead of a wrapper, so callers
 			// must handle a sequence that was never set.
@@ -54,7 +54,7 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 			// Goes through the runtime's write barrier so the collector sees the new reference;
 			// writing the slot directly could let the referenced object be collected or moved
 			// unseen.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerable)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerable)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 	public Il2CppSystem.Threading.CancellationToken _cancellationToken
@@ -73,11 +73,11 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 		{
 			IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext);
 			// Reads the native bool in place; only the one byte at the field offset is touched.
-			return *(bool*)(void*)ptr;
+			return *(bool*)ptr;
 		}
 		set
 		{
-			*(bool*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext)) = value;
+			*(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext)) = value;
 		}
 	}
 	/// <summary>
@@ -115,7 +115,7 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 		*ptr = (void*)IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(cancellationToken));
 		// The instance is passed unboxed as well, since a value-type method expects a pointer to
 		// its data instead of to the box.
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WithCancellation_Public_ConfiguredCancelableAsyncEnumerable_1_T_CancellationToken_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref exc);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WithCancellation_Public_ConfiguredCancelableAsyncEnumerable_1_T_CancellationToken_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
 		// A native exception is raised only after the call returns; the result pointer is not used
 		// if one occurred.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -165,7 +165,7 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 			get
 			{
 				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerator);
-				IntPtr intPtr2 = *(IntPtr*)(void*)intPtr;
+				IntPtr intPtr2 = *(IntPtr*)intPtr;
 				Il2CppSystem.Collections.Generic.IAsyncEnumerator<T> result;
 				if (intPtr2 == IntPtr.Zero)
 				{
@@ -180,7 +180,7 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 			set
 			{
 				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)(void*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerator)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerator)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 		public unsafe bool _continueOnCapturedContext
@@ -188,11 +188,11 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 			get
 			{
 				IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext);
-				return *(bool*)(void*)ptr;
+				return *(bool*)ptr;
 			}
 			set
 			{
-				*(bool*)((byte*)(void*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext)) = value;
+				*(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext)) = value;
 			}
 		}
 		static Enumerator()

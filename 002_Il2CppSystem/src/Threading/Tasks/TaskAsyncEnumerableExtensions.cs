@@ -64,7 +64,7 @@ public static class TaskAsyncEnumerableExtensions
 		*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(source);
 		ptr[1] = (void*)IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(cancellationToken));
 		// Uses the per-T pointer, which the store's static constructor makes for T.
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0<T>.Pointer, IntPtr.Zero, (void**)ptr, ref exc);
+		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0<T>.Pointer, IntPtr.Zero, ptr, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// Wraps the boxed value the native call returns; the source sequence itself is not
 		// modified.
