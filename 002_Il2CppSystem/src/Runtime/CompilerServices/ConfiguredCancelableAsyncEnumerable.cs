@@ -33,47 +33,47 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 		{
 			// The field offset from the runtime already counts the object header, so it is added
 			// to the boxed object's address, not to the unboxed data.
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerable);
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerable);
+			IntPtr fieldValue = *(IntPtr*)fieldAddress;
 			Il2CppSystem.Collections.Generic.IAsyncEnumerable<T> result;
 			// A zero slot in the native field comes back as null instead of a wrapper, so callers
 			// must handle a sequence that was never set.
-			if (intPtr2 == IntPtr.Zero)
+			if (fieldValue == IntPtr.Zero)
 			{
 				result = null;
 			}
 			else
 			{
-				result = Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.IAsyncEnumerable<T>>(intPtr2);
+				result = Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.IAsyncEnumerable<T>>(fieldValue);
 			}
 			return result;
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr box = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Goes through the runtime's write barrier so the collector sees the new reference;
 			// writing the slot directly could let the referenced object be collected or moved
 			// unseen.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerable)), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(box, (IntPtr)((byte*)box + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerable)), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 	public Il2CppSystem.Threading.CancellationToken _cancellationToken
 	{
 		get
 		{
-			IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cancellationToken);
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__cancellationToken);
 			// Boxes a copy of the token's bytes, so changes made through the returned token do not
 			// reach this field, and there is no setter to write one back.
-			return new Il2CppSystem.Threading.CancellationToken(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Il2CppSystem.Threading.CancellationToken>.NativeClassPtr, ptr));
+			return new Il2CppSystem.Threading.CancellationToken(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<Il2CppSystem.Threading.CancellationToken>.NativeClassPtr, fieldAddress));
 		}
 	}
 	public unsafe bool _continueOnCapturedContext
 	{
 		get
 		{
-			IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext);
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext);
 			// Reads the native bool in place; only the one byte at the field offset is touched.
-			return *(bool*)ptr;
+			return *(bool*)fieldAddress;
 		}
 		set
 		{
@@ -111,16 +111,16 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 		IntPtr exc = default(IntPtr);
 		// The token goes in unboxed, because the native method takes the value type by its raw
 		// bytes, not as an object.
-		void** ptr = stackalloc void*[1];
-		*ptr = (void*)IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(cancellationToken));
+		void** arguments = stackalloc void*[1];
+		*arguments = (void*)IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(cancellationToken));
 		// The instance is passed unboxed as well, since a value-type method expects a pointer to
 		// its data instead of to the box.
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WithCancellation_Public_ConfiguredCancelableAsyncEnumerable_1_T_CancellationToken_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_WithCancellation_Public_ConfiguredCancelableAsyncEnumerable_1_T_CancellationToken_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), arguments, ref exc);
 		// A native exception is raised only after the call returns; the result pointer is not used
 		// if one occurred.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The result is a new boxed copy; this instance is left unchanged.
-		return new ConfiguredCancelableAsyncEnumerable<T>(intPtr);
+		return new ConfiguredCancelableAsyncEnumerable<T>(result);
 	}
 
 	[CallerCount(0)]
@@ -129,10 +129,10 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetAsyncEnumerator_Public_Enumerator_T_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_GetAsyncEnumerator_Public_Enumerator_T_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// Each call hands back a separate enumerator wrapping its own native box.
-		return new ConfiguredCancelableAsyncEnumerable<T>.Enumerator(intPtr);
+		return new ConfiguredCancelableAsyncEnumerable<T>.Enumerator(result);
 	}
 
 	public ConfiguredCancelableAsyncEnumerable(IntPtr pointer)
@@ -164,31 +164,31 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 		{
 			get
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerator);
-				IntPtr intPtr2 = *(IntPtr*)intPtr;
+				IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerator);
+				IntPtr fieldValue = *(IntPtr*)fieldAddress;
 				Il2CppSystem.Collections.Generic.IAsyncEnumerator<T> result;
-				if (intPtr2 == IntPtr.Zero)
+				if (fieldValue == IntPtr.Zero)
 				{
 					result = null;
 				}
 				else
 				{
-					result = Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.IAsyncEnumerator<T>>(intPtr2);
+					result = Il2CppObjectPool.Get<Il2CppSystem.Collections.Generic.IAsyncEnumerator<T>>(fieldValue);
 				}
 				return result;
 			}
 			set
 			{
-				IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerator)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IntPtr box = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+				IL2CPP.il2cpp_gc_wbarrier_set_field(box, (IntPtr)((byte*)box + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__enumerator)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 		public unsafe bool _continueOnCapturedContext
 		{
 			get
 			{
-				IntPtr ptr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext);
-				return *(bool*)ptr;
+				IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__continueOnCapturedContext);
+				return *(bool*)fieldAddress;
 			}
 			set
 			{
@@ -217,9 +217,9 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 			IntPtr exc = default(IntPtr);
 			// The returned awaitable has to be awaited to completion before Current is read or a
 			// further step is taken.
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNextAsync_Public_ConfiguredValueTaskAwaitable_1_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNextAsync_Public_ConfiguredValueTaskAwaitable_1_Boolean_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			return new ConfiguredValueTaskAwaitable<bool>(intPtr);
+			return new ConfiguredValueTaskAwaitable<bool>(result);
 		}
 
 		public unsafe T Current
@@ -230,11 +230,11 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 			{
 				IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				IntPtr exc = default(IntPtr);
-				IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Current_Public_get_T_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
+				IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Current_Public_get_T_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
 				Il2CppException.RaiseExceptionIfNecessary(exc);
 				// Converts the native result to T, so reference results come back as wrappers and
 				// value results as copies.
-				return IL2CPP.PointerToValueGeneric<T>(intPtr, false, true);
+				return IL2CPP.PointerToValueGeneric<T>(result, false, true);
 			}
 		}
 
@@ -246,9 +246,9 @@ public sealed class ConfiguredCancelableAsyncEnumerable<T> : Il2CppSystem.ValueT
 			IntPtr exc = default(IntPtr);
 			// Disposing goes through the native enumerator; the wrapper itself keeps its pointer
 			// afterwards.
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_DisposeAsync_Public_ConfiguredValueTaskAwaitable_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_DisposeAsync_Public_ConfiguredValueTaskAwaitable_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
-			return new ConfiguredValueTaskAwaitable(intPtr);
+			return new ConfiguredValueTaskAwaitable(result);
 		}
 
 		public Enumerator(IntPtr pointer)

@@ -60,14 +60,14 @@ public static class TaskAsyncEnumerableExtensions
 	{
 		IntPtr exc = default(IntPtr);
 		// Two slots in parameter order: the sequence reference, then the unboxed token bytes.
-		void** ptr = stackalloc void*[2];
-		*ptr = (void*)IL2CPP.Il2CppObjectBaseToPtr(source);
-		ptr[1] = (void*)IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(cancellationToken));
+		void** arguments = stackalloc void*[2];
+		*arguments = (void*)IL2CPP.Il2CppObjectBaseToPtr(source);
+		arguments[1] = (void*)IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(cancellationToken));
 		// Uses the per-T pointer, which the store's static constructor makes for T.
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0<T>.Pointer, IntPtr.Zero, ptr, ref exc);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(MethodInfoStoreGeneric_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0<T>.Pointer, IntPtr.Zero, arguments, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// Wraps the boxed value the native call returns; the source sequence itself is not
 		// modified.
-		return new Il2CppSystem.Runtime.CompilerServices.ConfiguredCancelableAsyncEnumerable<T>(intPtr);
+		return new Il2CppSystem.Runtime.CompilerServices.ConfiguredCancelableAsyncEnumerable<T>(result);
 	}
 }
