@@ -54,7 +54,7 @@ public static class TaskAsyncEnumerableExtensions
 		NativeMethodInfoPtr_WithCancellation_Public_Static_ConfiguredCancelableAsyncEnumerable_1_T_IAsyncEnumerable_1_T_CancellationToken_0 = IL2CPP.GetIl2CppMethodByToken(NativeClassPtr, 100663323);
 	}
 
-    [CallerCount(0)]
+	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 612176, XrefRangeEnd = 612178, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public static unsafe Il2CppSystem.Runtime.CompilerServices.ConfiguredCancelableAsyncEnumerable<T> WithCancellation<T>(this Il2CppSystem.Collections.Generic.IAsyncEnumerable<T> source, Il2CppSystem.Threading.CancellationToken cancellationToken)
 	{
