@@ -25,7 +25,7 @@ namespace Il2CppInterop.Runtime.Runtime
             Define(assembly, ns, name, "", new NativeMethod(token, ".ctor", (method, self, args) => IntPtr.Zero));
 
         // A field of a value type's unboxed data.
-        static ref IntPtr Own(NativeMethod method, IntPtr self, string field) => ref *(IntPtr*)(self - HeaderSize + method.Owner.Offset(field));
+        static ref IntPtr UnboxedField(NativeMethod method, IntPtr self, string field) => ref *(IntPtr*)(self - HeaderSize + method.Owner.Offset(field));
 
         internal static void Load()
         {
@@ -54,18 +54,18 @@ namespace Il2CppInterop.Runtime.Runtime
                 new(100663315, "GetAsyncEnumerator", (method, self, args) =>
                 {
                     var enumerator = New(method.Owner.Nested[0].Close(method.Owner.GenericArguments));
-                    Field(enumerator, "_enumerator") = Call(Own(method, self, "_enumerable"), "GetAsyncEnumerator", (IntPtr)Unsafe.AsPointer(ref Own(method, self, "_cancellationToken")));
-                    Field(enumerator, "_continueOnCapturedContext") = Own(method, self, "_continueOnCapturedContext");
+                    Field(enumerator, "_enumerator") = Call(UnboxedField(method, self, "_enumerable"), "GetAsyncEnumerator", (IntPtr)Unsafe.AsPointer(ref UnboxedField(method, self, "_cancellationToken")));
+                    Field(enumerator, "_continueOnCapturedContext") = UnboxedField(method, self, "_continueOnCapturedContext");
                     return enumerator;
                 }));
             enumerable.Nested.Add(new NativeClass("", "Enumerator", "_enumerator _continueOnCapturedContext", enumerable,
                 new(100663316, ".ctor"),
                 new(100663317, "MoveNextAsync", (method, self, args) =>
-                    IL2CPP.il2cpp_value_box(awaitableOfResult.Close([BooleanClass.Pointer]).Pointer, IL2CPP.il2cpp_object_unbox(Call(Own(method, self, "_enumerator"), "MoveNextAsync")))),
-                new(100663318, "get_Current", (method, self, args) => Call(Own(method, self, "_enumerator"), "get_Current")),
+                    IL2CPP.il2cpp_value_box(awaitableOfResult.Close([BooleanClass.Pointer]).Pointer, IL2CPP.il2cpp_object_unbox(Call(UnboxedField(method, self, "_enumerator"), "MoveNextAsync")))),
+                new(100663318, "get_Current", (method, self, args) => Call(UnboxedField(method, self, "_enumerator"), "get_Current")),
                 new(100663319, "DisposeAsync", (method, self, args) =>
                 {
-                    Call(Own(method, self, "_enumerator"), "DisposeAsync");
+                    Call(UnboxedField(method, self, "_enumerator"), "DisposeAsync");
                     return New(awaitable);
                 })));
 
